@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class AUDIOAD : MonoBehaviour
+{
+    public AudioSource audioSource;
+    void Start()
+    {
+
+    }
+
+
+    void Update()
+    {
+        // Reapplied every frame, so the source always ends at the last value given to
+        // updateVolume.
+        audioSource.volume = m;
+    }
+    float m = 1f;
+    public void updateVolume(float volume)
+    {
+        m = volume;
+    }
+}

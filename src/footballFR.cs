@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class footballFR : MonoBehaviour
+{
+	public Transform FrontTarget;
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.CompareTag("FRSH"))
+		{
+			// Yields 22 or 23, far stronger than the other kick scripts.
+			int f = UnityEngine.Random.Range(22, 24);
+			Debug.Log(f);
+			Vector3 frf = (FrontTarget.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(frf * f, ForceMode.Impulse);
+		}
+	}
+	void OnTriggerStay(Collider other)
+	{
+		if (other.CompareTag("FRSHOOT"))
+		{
+			Vector3 frf = (FrontTarget.position - transform.position).normalized;
+			// Repeated each physics step while overlapping, unlike the one-off kick on entry.
+			GetComponent<Rigidbody>().AddForce(frf * .7f, ForceMode.Impulse);
+		}
+	}
+}

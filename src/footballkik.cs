@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class footballkik : MonoBehaviour
+{
+
+	public Transform KickTransform;
+
+	public AudioSource shot;
+
+	void Start()
+	{
+		shot.Stop();
+	}
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.CompareTag("KIK"))
+		{
+			shot.Play();
+			// Yields 2 or 3.
+			int ff = UnityEngine.Random.Range(2, 4);
+			Debug.Log(ff);
+			Vector3 a = (KickTransform.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(a * ff, ForceMode.Impulse);
+		}
+	}
+
+}
