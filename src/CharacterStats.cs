@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Player health. Damage and regeneration move currentHealth and maxHealth together, and maxHealth
+/// Player health. Damage and regeneration move currentHealth and maxHealth together, and currentHealth
 /// reaching zero ends the round.
 /// </summary>
 public class CharacterStats : MonoBehaviour
@@ -55,8 +55,7 @@ public class CharacterStats : MonoBehaviour
     bool canplus = true;
     public void Update()
     {
-        // maxHealth, not currentHealth, decides when the round ends.
-        if(maxHealth <= 0)
+        if(currentHealth <= 0)
         {
         ShowGameOver();
         playerRef.onn = true;
@@ -142,7 +141,7 @@ public class CharacterStats : MonoBehaviour
             Debug.Log(Random.Range(1, 9));
             anim.SetTrigger("DAM");
         }
-        // Taking 100 from both always ends the round, because maxHealth is capped at 100.
+        // Taking 100 from both always ends the round, because currentHealth is capped at 100.
         if (other.CompareTag("dedm"))
         {
             currentHealth -= 100;

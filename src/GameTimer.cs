@@ -22,7 +22,7 @@ public class GameTimer : MonoBehaviour
         {
             if (timeRemaining > 0)
             {
-                timeRemaining += Time.deltaTime;
+                timeRemaining -= Time.deltaTime;
                 DisplayTime(timeRemaining);
             }
             else

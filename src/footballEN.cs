@@ -8,10 +8,7 @@ public class footballEN : MonoBehaviour
 	{
 		shot.Stop();
 	}
-	/// <summary>
-	/// Unity only calls a method named Update, so this one never runs.
-	/// </summary>
-	void Updete()
+	void Update()
 	{
 	}
 	void OnTriggerEnter(Collider other)

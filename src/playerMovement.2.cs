@@ -280,8 +280,7 @@ public class playerMovement : MonoBehaviour
 			}
 			else
 			{
-				// Clears "aimW", not "simW", so simW keeps its earlier value when W is released.
-				anim.SetBool("aimW", false);
+				anim.SetBool("simW", false);
 				anim.SetBool("sim", true);
 				anim.SetBool("FFF", false);
 			}
