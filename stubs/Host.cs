@@ -45,19 +45,12 @@ namespace UnityEngine
                 b.Call("Update");
             foreach (var b in scripts.Where(b => !b.destroyed))
                 b.RunDue();
-            foreach (var g in objects.ToList())
+            // The scripts destroy only whole GameObjects.
+            foreach (var g in objects.Where(g => g.destroyAt <= Time.time).ToList())
             {
-                var gone = g.destroyAt <= Time.time ? g.components.ToList() : g.components.Where(c => c.destroyAt <= Time.time).ToList();
-                if (g.destroyAt <= Time.time)
-                {
-                    objects.Remove(g);
-                    g.destroyed = true;
-                }
-                foreach (var c in gone)
-                {
-                    g.components.Remove(c);
-                    c.destroyed = true;
-                }
+                objects.Remove(g);
+                g.destroyed = true;
+                g.components.ForEach(c => c.destroyed = true);
             }
             Input.down.Clear();
             Input.up.Clear();

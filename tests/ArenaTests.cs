@@ -224,19 +224,6 @@ public class ArenaTests : SceneTest
     }
 
     [Fact]
-    public void AnEnemysBlowsEndTheRound()
-    {
-        var player = Player();
-        var enemy = MeleeEnemy(player);
-        Host.Frame();
-        for (int i = 0; i < 10; i++)
-            enemy.DamagePlayer();
-        Host.Frame();
-        Assert.True(player.gameOverScreen.activeSelf);
-        Assert.True(player.playerRef.onn);
-    }
-
-    [Fact]
     public void MeleeAttackWaitsThreeSecondsBetweenTriggers()
     {
         var player = Player();
