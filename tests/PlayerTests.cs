@@ -222,7 +222,6 @@ public class PlayerTests : SceneTest
         stick.background = Add<RectTransform>();
         stick.background.sizeDelta = new Vector2(100, 100);
         stick.handle = Add<RectTransform>();
-        Host.Frame();
         return stick;
     }
 
@@ -232,6 +231,8 @@ public class PlayerTests : SceneTest
     public void JoysticksGiveTheDragDirectionAtMostOne()
     {
         var stick = Stick<FixedJoystick>();
+        var floating = Stick<FloatingJoystick>();
+        Host.Frame();
         stick.OnPointerDown(At(25, 0));
         Assert.Equal(0.5f, stick.Direction.x, 4);
         Assert.Equal(25, stick.handle.anchoredPosition.x, 4);
@@ -242,7 +243,6 @@ public class PlayerTests : SceneTest
         Assert.Equal(0, stick.Direction.magnitude);
         Assert.Equal(0, stick.handle.anchoredPosition.magnitude);
 
-        var floating = Stick<FloatingJoystick>();
         Assert.False(floating.background.gameObject.activeSelf);
         floating.OnPointerDown(At(300, 200));
         Assert.True(floating.background.gameObject.activeSelf);
@@ -257,11 +257,8 @@ public class PlayerTests : SceneTest
     [Fact]
     public void DynamicJoystickDragsItsBackgroundPastTheThreshold()
     {
-        var stick = Add<DynamicJoystick>(Add<RectTransform>().gameObject);
+        var stick = Stick<DynamicJoystick>();
         Host.Set(stick, "moveThreshold", -1f);
-        stick.background = Add<RectTransform>();
-        stick.background.sizeDelta = new Vector2(100, 100);
-        stick.handle = Add<RectTransform>();
         Host.Frame();
         Assert.Equal(1, stick.MoveThreshold);
         Assert.False(stick.background.gameObject.activeSelf);
