@@ -16,8 +16,8 @@ public class BOOXFR : MonoBehaviour
             navAgent.speed = 0;
         }
     }
-    // Update is called once per frame
-    void Update()
+    // Starts at the normal speed; the SPE and ofSPE zones change it from then on.
+    void Start()
     {
         navAgent.speed = 4.35f;
     }

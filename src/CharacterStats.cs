@@ -61,12 +61,11 @@ public class CharacterStats : MonoBehaviour
         playerRef.onn = true;
         anim.SetTrigger("Die");
         } 
-        // Caps both values at 100, so regeneration never pushes past 100.
+        // Caps maxHealth at 100, and the check below keeps currentHealth at or under it, so
+        // regeneration never pushes past 100.
         if(maxHealth >= 100)
         {
-            currentHealth = 100;
             maxHealth = 100;
-            currentHealth = maxHealth;
         }
         if(currentHealth > maxHealth)
         {
@@ -160,7 +159,10 @@ public class CharacterStats : MonoBehaviour
     public void ShowGameOver()
     {
         gameOverScreen.SetActive(true);
-        StartCoroutine(uii());
+        if (coroutine == null)
+        {
+            coroutine = StartCoroutine(uii());
+        }
     }
 
     /// <summary>

@@ -18,6 +18,13 @@ public class PlayerMovement : MonoBehaviour
     // Update is called once per frame
     void Update()
     { 
+        isGrounded = Physics.CheckSphere(groundCheck.position, groundDistance, groundMask);
+        // A small downward speed keeps the controller pressed to the ground.
+        if (isGrounded && velocity.y < 0)
+        {
+            velocity.y = -2f;
+        }
+
         float x = Input.GetAxis("Horizontal");
         float z = Input.GetAxis("Vertical");
 
@@ -27,6 +34,14 @@ public class PlayerMovement : MonoBehaviour
         // With both axes at 1 the move vector has length about 1.41, so diagonal steps are that
         // much faster.
         controller.Move(move * speed * Time.deltaTime);
+
+        // The upward speed that reaches jumpHeight against gravity.
+        if (Input.GetButton("Jump") && isGrounded)
+        {
+            velocity.y = Mathf.Sqrt(jumpHeight * -2f * gravity);
+        }
+
+        velocity.y += gravity * Time.deltaTime;
         controller.Move(velocity * Time.deltaTime);
     }
 }

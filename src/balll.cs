@@ -5,8 +5,7 @@ public class balll : MonoBehaviour
 	public NavMeshAgent Agent;
 	public GameObject BOOX;
 	/// <summary>
-	/// Update resets speed to 4.35 every frame, so the zero set on exit lasts at most until the
-	/// next frame.
+	/// The agent moves while a balll is inside and stops when it leaves.
 	/// </summary>
 	void OnTriggerStay(Collider other)
 	{
@@ -23,9 +22,9 @@ public class balll : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Runs every frame and overwrites the speed set by the trigger callbacks.
+	/// Starts at the normal speed; the trigger callbacks change it from then on.
 	/// </summary>
-	void Update()
+	void Start()
 	{
 		Agent.speed = 4.35f;
 	}

@@ -79,6 +79,12 @@ namespace UnityEngine
         }
     }
 
+    public static class Physics
+    {
+        /// <summary>The floor at y = 0 is the only ground; the mask picks no layers here.</summary>
+        public static bool CheckSphere(Vector3 position, float radius, LayerMask layerMask) => position.y - radius <= 0;
+    }
+
     public class Animator : Behaviour
     {
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();

@@ -109,6 +109,7 @@ namespace UnityEngine
         public static float Abs(float f) => Math.Abs(f);
         public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
         public static int FloorToInt(float f) => (int)Math.Floor(f);
+        public static float Sqrt(float f) => MathF.Sqrt(f);
     }
 
     public static class Random

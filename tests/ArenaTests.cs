@@ -66,6 +66,9 @@ public class ArenaTests : SceneTest
         Assert.Equal(94, stats.currentHealth);
         Host.Run(30);
         Assert.Equal(100, stats.currentHealth);
+        stats.ChangeHealth(-10);
+        Host.Frame();
+        Assert.Equal(90, stats.currentHealth);
     }
 
     [Fact]

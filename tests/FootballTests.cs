@@ -184,15 +184,18 @@ public class FootballTests : SceneTest
         Host.Frame();
         Assert.Equal(4.35f, box.navAgent.speed);
         Host.Touch(box.gameObject, "OnTriggerEnter", Obj("ofSPE"));
+        Host.Frame();
         Assert.Equal(0, box.navAgent.speed);
         Host.Touch(box.gameObject, "OnTriggerStay", Obj("SPE"));
         Assert.Equal(4.35f, box.navAgent.speed);
 
         var zone = Add<balll>();
         zone.Agent = Add<NavMeshAgent>();
-        Host.Touch(zone.gameObject, "OnTriggerExit", Obj("balll"));
-        Assert.Equal(0, zone.Agent.speed);
         Host.Frame();
+        Host.Touch(zone.gameObject, "OnTriggerExit", Obj("balll"));
+        Host.Frame();
+        Assert.Equal(0, zone.Agent.speed);
+        Host.Touch(zone.gameObject, "OnTriggerStay", Obj("balll"));
         Assert.Equal(4.35f, zone.Agent.speed);
     }
 }

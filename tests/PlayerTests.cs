@@ -53,6 +53,7 @@ public class PlayerTests : SceneTest
         var body = Obj();
         var move = body.AddComponent<PlayerMovement>();
         move.controller = body.AddComponent<CharacterController>();
+        move.groundCheck = body.transform;
         var look = Add<MouseLook>();
         look.transform.parent = body.transform;
         look.playerBody = body.transform;
@@ -76,6 +77,17 @@ public class PlayerTests : SceneTest
         Host.SetAxis("Mouse Y", -1);
         Host.Run(10, 0.5f);
         Assert.Equal(-1, (look.transform.localRotation * Vector3.forward).y, 4);
+
+        Host.SetAxis("Vertical", 0);
+        Host.SetAxis("Horizontal", 0);
+        body.transform.position = new Vector3(0, 5, 0);
+        Host.Frame(0.5f);
+        Assert.True(body.transform.position.y < 5);
+        Host.Run(2, 0.5f);
+        Assert.Equal(0, body.transform.position.y);
+        Host.Press(KeyCode.Space);
+        Host.Frame(0.5f);
+        Assert.True(body.transform.position.y > 1);
     }
 
     [Fact]
