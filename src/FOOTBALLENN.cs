@@ -19,12 +19,12 @@ public class FOOTBALLENN : MonoBehaviour
         if(other.CompareTag("MKMK")) 
         { 
             shot.Play();
-            // Integer Random.Range excludes the upper bound, so ss is 0, 1 or 2. At 0 the kick
-            // adds no force.
-            int ss = Random.Range (0,3);
-            Debug.Log (ss);
-            Vector3 d =(target.position - transform.position).normalized;
-            GetComponent<Rigidbody>().AddForce(d * ss, ForceMode.Impulse);
+            // Integer Random.Range excludes the upper bound, so kickForce is 0, 1 or 2. At 0 the
+            // kick adds no force.
+            int kickForce = Random.Range (0,3);
+            Debug.Log (kickForce);
+            Vector3 direction =(target.position - transform.position).normalized;
+            GetComponent<Rigidbody>().AddForce(direction * kickForce, ForceMode.Impulse);
         }
     }
 
@@ -32,10 +32,10 @@ public class FOOTBALLENN : MonoBehaviour
     {
         if(other.CompareTag("eenSHOOT")) 
         {
-            Vector3 d =(target.position - transform.position).normalized;
+            Vector3 direction =(target.position - transform.position).normalized;
             // Applies a 0.7 impulse toward target on every physics step inside eenSHOOT. Needs a
             // Rigidbody on this object.
-            GetComponent<Rigidbody>().AddForce(d * 0.7f, ForceMode.Impulse);
+            GetComponent<Rigidbody>().AddForce(direction * 0.7f, ForceMode.Impulse);
         }
     }
    

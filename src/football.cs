@@ -24,20 +24,21 @@ public class football : MonoBehaviour
 		{
 			shot.Play();
 			// Yields 1, 2 or 3, so a player kick always moves the ball.
-			int frr = UnityEngine.Random.Range(1, 4);
-			Debug.Log(frr);
-			// Normalized so the impulse size comes only from frr, not from distance to the target.
-			Vector3 tow = (TAGG.position - transform.position).normalized;
-			GetComponent<Rigidbody>().AddForce(tow * frr, ForceMode.Impulse);
+			int kickForce = UnityEngine.Random.Range(1, 4);
+			Debug.Log(kickForce);
+			// Normalized so the impulse size comes only from kickForce, not from distance to the
+			// target.
+			Vector3 direction = (TAGG.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(direction * kickForce, ForceMode.Impulse);
 
 		}
 		if (other.CompareTag("enSHM"))
 		{
 			// Yields 0, 1 or 2; a 0 roll gives no push at all.
-			int sr = UnityEngine.Random.Range(0, 3);
-			Debug.Log(sr);
-			Vector3 fra = (enTAGG.position - transform.position).normalized;
-			GetComponent<Rigidbody>().AddForce(fra * sr, ForceMode.Impulse);
+			int kickForce = UnityEngine.Random.Range(0, 3);
+			Debug.Log(kickForce);
+			Vector3 direction = (enTAGG.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(direction * kickForce, ForceMode.Impulse);
 
 		}
 	}
@@ -50,13 +51,13 @@ public class football : MonoBehaviour
 	{
 		if (other.CompareTag("SHOOT"))
 		{
-			Vector3 towww = (TAGG.position - transform.position).normalized;
-			GetComponent<Rigidbody>().AddForce(towww * ShotForce, ForceMode.Impulse);
+			Vector3 direction = (TAGG.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(direction * ShotForce, ForceMode.Impulse);
 		}
 		if (other.CompareTag("enSHOOT"))
 		{
-			Vector3 frrr = (enTAGG.position - transform.position).normalized;
-			GetComponent<Rigidbody>().AddForce(frrr * 1, ForceMode.Impulse);
+			Vector3 direction = (enTAGG.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(direction * 1, ForceMode.Impulse);
 
 		}
 	}

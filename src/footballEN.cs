@@ -17,19 +17,19 @@ public class footballEN : MonoBehaviour
 		{
 			shot.Play();
 			// Yields 0, 1 or 2; a 0 roll plays the sound but does not move the ball.
-			int fr = UnityEngine.Random.Range(0, 3);
-			Debug.Log(fr);
-			Vector3 f = (KickTarget.position - transform.position).normalized;
-			GetComponent<Rigidbody>().AddForce(f * fr, ForceMode.Impulse);
+			int kickForce = UnityEngine.Random.Range(0, 3);
+			Debug.Log(kickForce);
+			Vector3 direction = (KickTarget.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(direction * kickForce, ForceMode.Impulse);
 		}
 	}
 	void OnTriggerStay(Collider other)
 	{
 		if (other.CompareTag("eenSHOOT"))
 		{
-			Vector3 f = (KickTarget.position - transform.position).normalized;
+			Vector3 direction = (KickTarget.position - transform.position).normalized;
 			// Small impulse repeated every physics step while inside the trigger.
-			GetComponent<Rigidbody>().AddForce(f * .7f, ForceMode.Impulse);
+			GetComponent<Rigidbody>().AddForce(direction * .7f, ForceMode.Impulse);
 		}
 	}
 }

@@ -17,10 +17,10 @@ public class footballkik : MonoBehaviour
 		{
 			shot.Play();
 			// Yields 2 or 3.
-			int ff = UnityEngine.Random.Range(2, 4);
-			Debug.Log(ff);
-			Vector3 a = (KickTransform.position - transform.position).normalized;
-			GetComponent<Rigidbody>().AddForce(a * ff, ForceMode.Impulse);
+			int kickForce = UnityEngine.Random.Range(2, 4);
+			Debug.Log(kickForce);
+			Vector3 direction = (KickTransform.position - transform.position).normalized;
+			GetComponent<Rigidbody>().AddForce(direction * kickForce, ForceMode.Impulse);
 		}
 	}
 

@@ -12,7 +12,7 @@ public class harrbr : MonoBehaviour
 	/// </summary>
 	void Pick()
 	{
-		int a = UnityEngine.Random.Range(0, items.Length);
-		items[a].SetActive(true);
+		int index = UnityEngine.Random.Range(0, items.Length);
+		items[index].SetActive(true);
 	}
 }
