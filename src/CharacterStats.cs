@@ -52,7 +52,7 @@ public class CharacterStats : MonoBehaviour
         healthPercent = (maxHealth - currentHealth) / 100;
         bloodImage.color = new Color(255, 0, 0, healthPercent);
     }
-    bool canplus = true;
+    bool canRegenerate = true;
     public void Update()
     {
         if(currentHealth <= 0)
@@ -72,13 +72,13 @@ public class CharacterStats : MonoBehaviour
             currentHealth = maxHealth;
         }
 
-               // canplus is cleared before the coroutine's first yield and never set back, so only
-               // one regeneration loop is ever started.
-               if (currentHealth <= maxHealth && canplus == true)
+               // canRegenerate is cleared before the coroutine's first yield and never set back, so
+               // only one regeneration loop is ever started.
+               if (currentHealth <= maxHealth && canRegenerate == true)
         {
 
 
-            StartCoroutine(headlup());
+            StartCoroutine(Regenerate());
         }
     }
 
@@ -86,9 +86,9 @@ public class CharacterStats : MonoBehaviour
     /// Adds 4 to both values at once and then every 15 seconds for the life of the object. Example:
     /// from 95 it goes to 99, then 103, which Update caps to 100.
     /// </summary>
-    IEnumerator headlup()
+    IEnumerator Regenerate()
     {
-        canplus = false;
+        canRegenerate = false;
         while (true)
         {
             currentHealth += 4f;
@@ -118,10 +118,10 @@ public class CharacterStats : MonoBehaviour
             anim.SetTrigger("DAM");
             // damageSounds and cbull must not be empty. Random.Range(0, 0) returns 0, and index 0
             // of an empty array throws.
-            int f = Random.Range(0, damageSounds.Length);
-            damageSounds[f].Play();
-            int qwe = Random.Range(0, cbull.Length);
-            cbull[qwe].Play();
+            int soundIndex = Random.Range(0, damageSounds.Length);
+            damageSounds[soundIndex].Play();
+            int effectIndex = Random.Range(0, cbull.Length);
+            cbull[effectIndex].Play();
             Debug.Log(Random.Range(1, 9));
             anim.SetTrigger("DAM");
         }
@@ -133,10 +133,10 @@ public class CharacterStats : MonoBehaviour
         {
             currentHealth -= collisionDamage;
             maxHealth -= collisionDamage;
-            int f = Random.Range(0, damageSounds.Length);
-            damageSounds[f].Play();
-            int qwe = Random.Range(0, cbull.Length);
-            cbull[qwe].Play();
+            int soundIndex = Random.Range(0, damageSounds.Length);
+            damageSounds[soundIndex].Play();
+            int effectIndex = Random.Range(0, cbull.Length);
+            cbull[effectIndex].Play();
             Debug.Log(Random.Range(1, 9));
             anim.SetTrigger("DAM");
         }
@@ -145,10 +145,10 @@ public class CharacterStats : MonoBehaviour
         {
             currentHealth -= 100;
             maxHealth -= 100;
-            int f = Random.Range(0, damageSounds.Length);
-            damageSounds[f].Play();
-            int qwe = Random.Range(0, cbull.Length);
-            cbull[qwe].Play();
+            int soundIndex = Random.Range(0, damageSounds.Length);
+            damageSounds[soundIndex].Play();
+            int effectIndex = Random.Range(0, cbull.Length);
+            cbull[effectIndex].Play();
             Debug.Log(Random.Range(1, 9));
             anim.SetTrigger("DAM");
         }
@@ -161,14 +161,14 @@ public class CharacterStats : MonoBehaviour
         gameOverScreen.SetActive(true);
         if (coroutine == null)
         {
-            coroutine = StartCoroutine(uii());
+            coroutine = StartCoroutine(LoadSceneAfterDelay());
         }
     }
 
     /// <summary>
     /// WaitForSeconds uses scaled time, so this wait only finishes while timeScale is above zero.
     /// </summary>
-    IEnumerator uii()
+    IEnumerator LoadSceneAfterDelay()
     {
         yield return new WaitForSeconds(2f);
         SceneManager.LoadScene(1);

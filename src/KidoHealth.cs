@@ -15,7 +15,7 @@ public class KidoHealth : MonoBehaviour
     bool x;
     public GameObject PLANE, PPlayer, mainBody;
 
-    private bool canplus = true;
+    private bool canRegenerate = true;
     public float healthPercent;
 
     public Image bloodImage;
