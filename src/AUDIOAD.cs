@@ -13,11 +13,11 @@ public class AUDIOAD : MonoBehaviour
     {
         // Reapplied every frame, so the source always ends at the last value given to
         // updateVolume.
-        audioSource.volume = m;
+        audioSource.volume = lastVolume;
     }
-    float m = 1f;
+    float lastVolume = 1f;
     public void updateVolume(float volume)
     {
-        m = volume;
+        lastVolume = volume;
     }
 }

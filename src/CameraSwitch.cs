@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class CameraSwitch : MonoBehaviour
 {
-    bool x;
+    bool playerReleased;
     public GameObject PLANE,PPlayer,cameraObject;
     void Start()
     {
@@ -20,15 +20,16 @@ public class CameraSwitch : MonoBehaviour
     void Update()
     {
 
-        if(x==false)
+        if(playerReleased==false)
         {
         PPlayer.transform.position = PLANE.transform.position;
     
         }
         if (Input.GetKeyDown(KeyCode.E))
         {
-            // x stays true from then on, so the player is no longer pinned after the first press.
-            x = true;
+            // playerReleased stays true from then on, so the player is no longer pinned after the
+            // first press.
+            playerReleased = true;
        PPlayer.SetActive(true);
             cameraObject.SetActive(false);
     }

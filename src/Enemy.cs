@@ -4,19 +4,19 @@ using UnityEngine.AI;
 public class Enemy : MonoBehaviour
 {
 	public int helth = 50;
-	private int damge = 10;
+	private int damage = 10;
 	public GameObject[] items;
 	private int rand;
 	public ParticleSystem Death_Effect;
 	public ParticleSystem muzzleFlash;
-	Animator animo;
+	Animator anim;
 	private GH gh;
 	// Start is called before the first frame update
 	void Start()
 	{
 		muzzleFlash.Stop();
 		Death_Effect.Stop();
-		animo = GetComponent<Animator>();
+		anim = GetComponent<Animator>();
 		gh = FindObjectOfType<GH>();
 	}
 	/// <summary>
@@ -26,7 +26,7 @@ public class Enemy : MonoBehaviour
 	{
 		if (collision.transform.tag == "maa")
 		{
-			helth = helth - damge;
+			helth = helth - damage;
 			// The projectile is removed on hit so it cannot register again.
 			Destroy(collision.gameObject);
 			muzzleFlash.Play();
@@ -37,7 +37,7 @@ public class Enemy : MonoBehaviour
 				// no more hits.
 				GetComponent<CapsuleCollider>().enabled = false;
 				GetComponent<NavMeshAgent>().isStopped = true;
-				animo.SetBool("Die", true);
+				anim.SetBool("Die", true);
 				Instantiate(Death_Effect, gameObject.transform.position, Quaternion.identity);
 				gh.theSScore++;
 				Debug.Log(gh.theSScore);

@@ -7,11 +7,11 @@ public class KidoHealthBar : MonoBehaviour
     public KidoHealth kidoHealth;
     public float CurHEA;
     float MaxHEA;
-    Image Hea;
+    Image healthBar;
     void Start()
     {
         
-        Hea = GetComponent<Image>();
+        healthBar = GetComponent<Image>();
         // Overwrites any Inspector reference with the first KidoHealth found, so one must exist in
         // the scene.
         kidoHealth = FindObjectOfType<KidoHealth>();
@@ -24,7 +24,7 @@ public class KidoHealthBar : MonoBehaviour
         CurHEA = kidoHealth.maxHealthK;
 
         // Fill is on a 100-point scale. Example: 95 shows as 0.95.
-        Hea.fillAmount = CurHEA / 100;
+        healthBar.fillAmount = CurHEA / 100;
 
     }
 

@@ -4,12 +4,13 @@ using UnityEngine.SceneManagement;
 
 
 /// <summary>
-/// On the first Update, moves PPlayer to the spawn point and shows it. x stops this from repeating.
+/// On the first Update, moves PPlayer to the spawn point and shows it. placed stops this from
+/// repeating.
 /// </summary>
 public class PlayerPlacer : MonoBehaviour
 {
 
-    bool x;
+    bool placed;
     public GameObject playerSpawnPoint,PPlayer;
     void Start()
     {
@@ -19,10 +20,10 @@ public class PlayerPlacer : MonoBehaviour
     void Update()
     {
 
-        if(x==false)
+        if(placed==false)
         {
         PPlayer.transform.position = playerSpawnPoint.transform.position;
-            x = true;
+            placed = true;
         PPlayer.SetActive(true);
         }
       

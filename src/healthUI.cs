@@ -7,10 +7,10 @@ public class healthUI : MonoBehaviour
     public CharacterStats characterStats;
     public float CurHEA;
     float MaxHEA;
-    Image Hea;
+    Image healthBar;
     void Start()
     {
-        Hea = GetComponent<Image>();
+        healthBar = GetComponent<Image>();
         // Overwrites the Inspector reference with the first CharacterStats found in the scene.
         characterStats = FindObjectOfType<CharacterStats>();
       
@@ -23,7 +23,7 @@ public class healthUI : MonoBehaviour
 
         // Divided by a fixed 100. CharacterStats caps health at 100, so the fill stays at or below
         // 1.
-        Hea.fillAmount = CurHEA / 100;
+        healthBar.fillAmount = CurHEA / 100;
 
     }
 
