@@ -34,7 +34,6 @@ public class TeamBScore : MonoBehaviour
         {
             
             score++;
-            new WaitForSeconds(5.0f);
             // The ball is moved straight away, in the same call as the score change.
             ball.transform.position = resetPoint.transform.position;
              gole.Play();
